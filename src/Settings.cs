@@ -7,9 +7,9 @@ namespace GArphics
     /// Dialog that edits the persisted generation settings. Values load into the controls in the
     /// constructor and are written back when the form closes.
     /// </summary>
-    public class Settings : Form
+    public class SettingsForm : Form
     {
-        public Settings()
+        public SettingsForm()
         {
             // The controls are created here, so every control access below must come after this
             // call.
@@ -124,7 +124,7 @@ namespace GArphics
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Settings));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SettingsForm));
             this.cbxRandomizeColors = new System.Windows.Forms.CheckBox();
             this.cbdRandomizeCoordinates = new System.Windows.Forms.CheckBox();
             this.tbxRandomizeXfrom = new System.Windows.Forms.TextBox();
