@@ -104,7 +104,7 @@ namespace GArphics
                         // Value2 is the base here, and Value1 the number whose logarithm is taken.
                         return Math.Log(Value1, Value2);
                     case Operators.LOG10:
-                        return Math.Log(Value1);
+                        return Math.Log10(Value1);
                     case Operators.MAX:
                         return Math.Max(Value1, Value2);
                     case Operators.MIN:

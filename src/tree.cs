@@ -223,11 +223,11 @@ namespace GArphics
 
             if (Settings.Default.RandomizeColors == true)
             {
-                // A modifier is true when the draw exceeds the setting, so a setting of p makes it
-                // true with chance 1 - p.
-                oNewTree.RedChannelModifier = _oRandomizer.NextDouble() > Settings.Default.ColorChannelModifierProbability;
-                oNewTree.GreenChannelModifier = _oRandomizer.NextDouble() > Settings.Default.ColorChannelModifierProbability;
-                oNewTree.BlueChannelModifier = _oRandomizer.NextDouble() > Settings.Default.ColorChannelModifierProbability;
+                // A modifier is true when the draw is at most the setting, so a setting of p makes
+                // it true with chance p.
+                oNewTree.RedChannelModifier = _oRandomizer.NextDouble() <= Settings.Default.ColorChannelModifierProbability;
+                oNewTree.GreenChannelModifier = _oRandomizer.NextDouble() <= Settings.Default.ColorChannelModifierProbability;
+                oNewTree.BlueChannelModifier = _oRandomizer.NextDouble() <= Settings.Default.ColorChannelModifierProbability;
 
                 oNewTree.RedChannelValue = _oRandomizer.Next(0, 256);
                 oNewTree.GreenChannelValue = _oRandomizer.Next(0, 256);
@@ -641,9 +641,10 @@ namespace GArphics
             else
             {
 
-                // The new coordinate is drawn once and applied to whichever bound the next switch
-                // picks.
+                // The switch picks a bound, and the new value is drawn from the X range settings
+                // for an X bound and from the Y range settings for a Y bound.
                 double dValue = _oRandomizer.NextDouble() * Settings.Default.RandomizeXMultiplier - Settings.Default.RandomizeXSubstraction;
+                double dValueY = _oRandomizer.NextDouble() * Settings.Default.RandomizeYMultiplier - Settings.Default.RandomizeYSubstraction;
 
                 switch (_oRandomizer.Next(0, 4))
                 {
@@ -654,10 +655,10 @@ namespace GArphics
                         Child.Xmax = dValue;
                         break;
                     case 2:
-                        Child.Ymin = dValue;
+                        Child.Ymin = dValueY;
                         break;
                     case 3:
-                        Child.Ymax = dValue;
+                        Child.Ymax = dValueY;
                         break;
                 }
 

@@ -25,6 +25,12 @@ namespace GArphics.Tests
         }
 
         [Fact]
+        public void Log10IsTheDecimalLogarithm()
+        {
+            Assert.Equal(2, Operator.GetValue(Operators.LOG10, 100, 0), 10);
+        }
+
+        [Fact]
         public void MissingChildOrRootGivesFailValue()
         {
             Operator.FailValue = 5;
@@ -80,6 +86,37 @@ namespace GArphics.Tests
                 Assert.InRange(oTree.Xmax, oTree.Xmin, 2);
                 Assert.InRange(oTree.Ymin, -2, oTree.Ymax);
                 Assert.InRange(oTree.Ymax, oTree.Ymin, 2);
+            }
+        }
+
+        [Fact]
+        public void ColorModifierProbabilityIsTheChanceOfAModifier()
+        {
+            global::GArphics.Properties.Settings.Default.ColorChannelModifierProbability = 1;
+
+            Tree oTree = Tree.CreateRandomTree();
+
+            Assert.True(oTree.RedChannelModifier && oTree.GreenChannelModifier && oTree.BlueChannelModifier);
+        }
+
+        [Fact]
+        public void MutatedCoordinatesKeepToTheirOwnRange()
+        {
+            global::GArphics.Properties.Settings.Default.RandomizeYSubstraction = -100;
+            global::GArphics.Properties.Settings.Default.RandomizeYMultiplier = 100;
+            global::GArphics.Properties.Settings.Default.MutateNewBranchProbability = 0;
+            global::GArphics.Properties.Settings.Default.MutateChangeOperatorOperandProbability = 0;
+            global::GArphics.Properties.Settings.Default.MutateChangeColorProbability = 0;
+            global::GArphics.Properties.Settings.Default.MutateChangeCoordinateProbability = 1;
+
+            Tree oTree = Tree.CreateRandomTree();
+            for (int iRound = 0; iRound < 50; iRound++)
+            {
+                oTree = oTree.Mutate();
+                Assert.InRange(oTree.Xmin, -2, oTree.Xmax);
+                Assert.InRange(oTree.Xmax, oTree.Xmin, 2);
+                Assert.InRange(oTree.Ymin, 100, oTree.Ymax);
+                Assert.InRange(oTree.Ymax, oTree.Ymin, 200);
             }
         }
 
