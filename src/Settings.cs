@@ -16,7 +16,7 @@ namespace GArphics
             InitializeComponent();
 
             cbxRandomizeColors.Checked = global::GArphics.Properties.Settings.Default.RandomizeColors;
-            cbdRandomizeCoordinates.Checked = global::GArphics.Properties.Settings.Default.RandomizeCoordinates;
+            cbxRandomizeCoordinates.Checked = global::GArphics.Properties.Settings.Default.RandomizeCoordinates;
             tbxColorModifierProbability.Text = global::GArphics.Properties.Settings.Default.ColorChannelModifierProbability.ToString();
             tbxConstantValueProbability.Text = global::GArphics.Properties.Settings.Default.ConstantValueProbability.ToString();
             tbxFailValue.Text = global::GArphics.Properties.Settings.Default.FailValue.ToString();
@@ -65,7 +65,7 @@ namespace GArphics
             try
             {
                 global::GArphics.Properties.Settings.Default.RandomizeColors = cbxRandomizeColors.Checked;
-                global::GArphics.Properties.Settings.Default.RandomizeCoordinates = cbdRandomizeCoordinates.Checked;
+                global::GArphics.Properties.Settings.Default.RandomizeCoordinates = cbxRandomizeCoordinates.Checked;
                 global::GArphics.Properties.Settings.Default.ColorChannelModifierProbability = Convert.ToDouble(tbxColorModifierProbability.Text);
                 global::GArphics.Properties.Settings.Default.ConstantValueProbability = Convert.ToDouble(tbxConstantValueProbability.Text);
                 global::GArphics.Properties.Settings.Default.FailValue = Convert.ToDouble(tbxFailValue.Text);
@@ -126,7 +126,7 @@ namespace GArphics
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SettingsForm));
             this.cbxRandomizeColors = new System.Windows.Forms.CheckBox();
-            this.cbdRandomizeCoordinates = new System.Windows.Forms.CheckBox();
+            this.cbxRandomizeCoordinates = new System.Windows.Forms.CheckBox();
             this.tbxRandomizeXfrom = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.tbxRandomizeXto = new System.Windows.Forms.TextBox();
@@ -184,15 +184,15 @@ namespace GArphics
             this.cbxRandomizeColors.Text = "Randomize colors";
             this.cbxRandomizeColors.UseVisualStyleBackColor = true;
             // 
-            // cbdRandomizeCoordinates
+            // cbxRandomizeCoordinates
             // 
-            this.cbdRandomizeCoordinates.AutoSize = true;
-            this.cbdRandomizeCoordinates.Location = new System.Drawing.Point(12, 65);
-            this.cbdRandomizeCoordinates.Name = "cbdRandomizeCoordinates";
-            this.cbdRandomizeCoordinates.Size = new System.Drawing.Size(137, 17);
-            this.cbdRandomizeCoordinates.TabIndex = 0;
-            this.cbdRandomizeCoordinates.Text = "Randomize coordinates";
-            this.cbdRandomizeCoordinates.UseVisualStyleBackColor = true;
+            this.cbxRandomizeCoordinates.AutoSize = true;
+            this.cbxRandomizeCoordinates.Location = new System.Drawing.Point(12, 65);
+            this.cbxRandomizeCoordinates.Name = "cbxRandomizeCoordinates";
+            this.cbxRandomizeCoordinates.Size = new System.Drawing.Size(137, 17);
+            this.cbxRandomizeCoordinates.TabIndex = 0;
+            this.cbxRandomizeCoordinates.Text = "Randomize coordinates";
+            this.cbxRandomizeCoordinates.UseVisualStyleBackColor = true;
             // 
             // tbxRandomizeXfrom
             // 
@@ -597,7 +597,7 @@ namespace GArphics
             this.Controls.Add(this.tbxRandomizeYfrom);
             this.Controls.Add(this.tbxRandomizeConstantFrom);
             this.Controls.Add(this.tbxRandomizeXfrom);
-            this.Controls.Add(this.cbdRandomizeCoordinates);
+            this.Controls.Add(this.cbxRandomizeCoordinates);
             this.Controls.Add(this.cbxRandomizeColors);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -613,7 +613,7 @@ namespace GArphics
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.CheckBox cbxRandomizeColors;
-        private System.Windows.Forms.CheckBox cbdRandomizeCoordinates;
+        private System.Windows.Forms.CheckBox cbxRandomizeCoordinates;
         private System.Windows.Forms.TextBox tbxRandomizeXfrom;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox tbxRandomizeXto;
