@@ -76,21 +76,21 @@ namespace GArphics
                 global::GArphics.Properties.Settings.Default.NumberOfThreads = Convert.ToInt32(tbxThreads.Text);
 
                 // Range bounds parse as integers, so fractional input fails here.
-                int ax = Convert.ToInt32(tbxRandomizeXfrom.Text);
-                int bx = Convert.ToInt32(tbxRandomizeXto.Text);
-                int ay = Convert.ToInt32(tbxRandomizeYfrom.Text);
-                int by = Convert.ToInt32(tbxRandomizeYto.Text);
-                int ac = Convert.ToInt32(tbxRandomizeConstantFrom.Text);
-                int bc = Convert.ToInt32(tbxRandomizeConstantTo.Text);
+                int iXFrom = Convert.ToInt32(tbxRandomizeXfrom.Text);
+                int iXTo = Convert.ToInt32(tbxRandomizeXto.Text);
+                int iYFrom = Convert.ToInt32(tbxRandomizeYfrom.Text);
+                int iYTo = Convert.ToInt32(tbxRandomizeYto.Text);
+                int iConstantFrom = Convert.ToInt32(tbxRandomizeConstantFrom.Text);
+                int iConstantTo = Convert.ToInt32(tbxRandomizeConstantTo.Text);
                 // This reverses the constructor's mapping: Substraction = -from and Multiplier =
                 // to - from. For example, from -5 and to 5 give 5 and 10. A "from" above "to"
                 // gives a negative Multiplier, since no ordering is enforced.
-                global::GArphics.Properties.Settings.Default.RandomizeXSubstraction = -ax;
-                global::GArphics.Properties.Settings.Default.RandomizeXMultiplier = -ax + bx;
-                global::GArphics.Properties.Settings.Default.RandomizeYSubstraction = -ay;
-                global::GArphics.Properties.Settings.Default.RandomizeYMultiplier = -ay + by;
-                global::GArphics.Properties.Settings.Default.ConstantValueSubstraction = -ac;
-                global::GArphics.Properties.Settings.Default.ConstantValueMultiplier = -ac + bc;
+                global::GArphics.Properties.Settings.Default.RandomizeXSubstraction = -iXFrom;
+                global::GArphics.Properties.Settings.Default.RandomizeXMultiplier = -iXFrom + iXTo;
+                global::GArphics.Properties.Settings.Default.RandomizeYSubstraction = -iYFrom;
+                global::GArphics.Properties.Settings.Default.RandomizeYMultiplier = -iYFrom + iYTo;
+                global::GArphics.Properties.Settings.Default.ConstantValueSubstraction = -iConstantFrom;
+                global::GArphics.Properties.Settings.Default.ConstantValueMultiplier = -iConstantFrom + iConstantTo;
 
                 global::GArphics.Properties.Settings.Default.MutateAmountMin = Convert.ToInt32(tbxMutateAmountMin.Text);
                 global::GArphics.Properties.Settings.Default.MutateAmountMax = Convert.ToInt32(tbxMutateAmountMax.Text);
