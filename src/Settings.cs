@@ -30,8 +30,8 @@ namespace GArphics
             // -Substraction, to = -Substraction + Multiplier. For example, Substraction 5 and
             // Multiplier 10 show as from -5 to 5.
             tbxRandomizeXfrom.Text = (-global::GArphics.Properties.Settings.Default.RandomizeXSubstraction).ToString();
-            tbxRandomizeXto.Text = ((-global::GArphics.Properties.Settings.Default.RandomizeXSubstraction) + ( 
-                global::GArphics.Properties.Settings.Default.RandomizeXMultiplier)).ToString();
+            tbxRandomizeXto.Text = ((-global::GArphics.Properties.Settings.Default.RandomizeXSubstraction) +
+                global::GArphics.Properties.Settings.Default.RandomizeXMultiplier).ToString();
 
             tbxRandomizeYfrom.Text = (-global::GArphics.Properties.Settings.Default.RandomizeYSubstraction).ToString();
             tbxRandomizeYto.Text = ((-global::GArphics.Properties.Settings.Default.RandomizeYSubstraction) +
