@@ -25,8 +25,8 @@ namespace GArphics
             try
             {
                 double place;
-                double value1;
-                double value2;
+                double dScaledValue1;
+                double dScaledValue2;
                 switch (Operator)
                 {
                     case Operators.MOD:
@@ -45,9 +45,9 @@ namespace GArphics
                         // 3.7 and 0.5, ceil(log10 3.7) = 1, so place = 10^8, giving 370000000 and
                         // 50000000, both within int range.
                         place = Math.Pow(10, 9 - Math.Ceiling(Math.Max(Math.Log10(Math.Abs(Value1)), Math.Log10(Math.Abs(Value2)))));
-                        value1 = Value1 * place;
-                        value2 = Value2 * place;
-                        if (value1 > int.MaxValue || value1 < int.MinValue || value2 > int.MaxValue || value2 < int.MinValue)
+                        dScaledValue1 = Value1 * place;
+                        dScaledValue2 = Value2 * place;
+                        if (dScaledValue1 > int.MaxValue || dScaledValue1 < int.MinValue || dScaledValue2 > int.MaxValue || dScaledValue2 < int.MinValue)
                             return FailValue;
                         else
                         {
@@ -55,20 +55,20 @@ namespace GArphics
                             // inputs are zero, place is infinite and the products are NaN, which
                             // pass the range check; the conversion then throws and FailValue is
                             // returned.
-                            int Val1 = Convert.ToInt32(value1);
-                            int Val2 = Convert.ToInt32(value2);
+                            int Val1 = Convert.ToInt32(dScaledValue1);
+                            int Val2 = Convert.ToInt32(dScaledValue2);
                             return ((double)(Val1 & Val2) / place);
                         }
                     case Operators.OR:
                         place = Math.Pow(10, 9 - Math.Ceiling(Math.Max(Math.Log10(Math.Abs(Value1)), Math.Log10(Math.Abs(Value2)))));
-                        value1 = Value1 * place;
-                        value2 = Value2 * place;
-                        if (value1 > int.MaxValue || value1 < int.MinValue || value2 > int.MaxValue || value2 < int.MinValue)
+                        dScaledValue1 = Value1 * place;
+                        dScaledValue2 = Value2 * place;
+                        if (dScaledValue1 > int.MaxValue || dScaledValue1 < int.MinValue || dScaledValue2 > int.MaxValue || dScaledValue2 < int.MinValue)
                             return FailValue;
                         else
                         {
-                            int Val1 = Convert.ToInt32(value1);
-                            int Val2 = Convert.ToInt32(value2);
+                            int Val1 = Convert.ToInt32(dScaledValue1);
+                            int Val2 = Convert.ToInt32(dScaledValue2);
                             return ((double)(Val1 | Val2) / place);
                         }
                     case Operators.SIN:
