@@ -57,7 +57,7 @@ namespace GArphics
                             // returned.
                             int Val1 = Convert.ToInt32(dScaledValue1);
                             int Val2 = Convert.ToInt32(dScaledValue2);
-                            return ((double)(Val1 & Val2) / place);
+                            return (Val1 & Val2) / place;
                         }
                     case Operators.OR:
                         place = Math.Pow(10, 9 - Math.Ceiling(Math.Max(Math.Log10(Math.Abs(Value1)), Math.Log10(Math.Abs(Value2)))));
@@ -69,7 +69,7 @@ namespace GArphics
                         {
                             int Val1 = Convert.ToInt32(dScaledValue1);
                             int Val2 = Convert.ToInt32(dScaledValue2);
-                            return ((double)(Val1 | Val2) / place);
+                            return (Val1 | Val2) / place;
                         }
                     case Operators.SIN:
                         return Math.Sin(Value1);
