@@ -121,10 +121,6 @@ namespace GArphics
                         break;
                 }
             }
-            catch (OverflowException)
-            {
-                return FailValue;
-            }
             catch (Exception)
             {
                 return FailValue;
