@@ -3,7 +3,7 @@ using System;
 namespace GArphics
 {
     /// <summary>
-    /// All the operations GArphics can use (SHOULD appropriate to Operators enum)
+    /// All the operations GArphics can use, one case for each value of the Operators enum but NULL
     /// </summary>
     public static class Operator
     {
